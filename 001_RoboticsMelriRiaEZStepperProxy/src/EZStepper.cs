@@ -7,7 +7,6 @@ namespace Robotics.MelriRia.EZStepper.Proxy
     using System.Xml.Schema;
     using System.Xml.Serialization;
     using Microsoft.Dss.Core.Attributes;
-    using Microsoft.Dss.Core.DsspHttp;
 
     [Flags]
     [DataContract]

@@ -4,7 +4,6 @@ namespace Robotics.MelriRia.EZStepper.Proxy
     using Microsoft.Dss.ServiceModel.DsspServiceBase;
     using Microsoft.Dss.Core.Attributes;
     using Microsoft.Ccr.Core;
-    using Microsoft.Dss.Core.DsspHttp;
     using System.Collections.Generic;
     using System.Xml.Serialization;
     using W3C.Soap;

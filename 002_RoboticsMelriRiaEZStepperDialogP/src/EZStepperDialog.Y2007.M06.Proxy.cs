@@ -7,7 +7,6 @@ using Microsoft.Dss.Core;
 using W3C.Soap;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core.Attributes;
-using Microsoft.Dss.Core.DsspHttp;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.Services.Constructor;
 using Microsoft.Dss.Services.SubscriptionManager;

@@ -491,4 +491,17 @@ namespace Robotics.MelriRia.EZStepperDialog.Proxy
         {
         }
     }
+
+    /// <summary>
+    /// Subscribes to the dialog's click notifications.
+    /// </summary>
+    [Xml.Serialization.XmlType(IncludeInSchema=false)]
+    public class Subscribe : Microsoft.Dss.ServiceModel.Dssp.Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+    {
+        
+        // Methods
+        public Subscribe()
+        {
+        }
+    }
 }

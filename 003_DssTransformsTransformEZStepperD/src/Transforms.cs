@@ -82,7 +82,7 @@ namespace Dss.Transforms.TransformEZStepperDialog
             // ErrorCode, Ready and Text are assigned member by member; if Text is a string, both
             // objects share that immutable instance. A field added to RawResponse is not carried
             // over until it is assigned here and in the opposite method.
-            transformTo.ErrorCode = _transformFrom.ErrorCode;
+            transformTo.ErrorCode = (Robotics.MelriRia.EZStepperComm.ErrorCondition)_transformFrom.ErrorCode;
             transformTo.Ready = _transformFrom.Ready;
             transformTo.Text = _transformFrom.Text;
             return transformTo;
@@ -94,7 +94,7 @@ namespace Dss.Transforms.TransformEZStepperDialog
             Robotics.MelriRia.EZStepperComm.RawResponse _transformFrom = transformFrom as Robotics.MelriRia.EZStepperComm.RawResponse;
             // These three assignments mirror the proxy-to-service copy above and must list the
             // same fields, or a round trip loses data.
-            transformTo.ErrorCode = _transformFrom.ErrorCode;
+            transformTo.ErrorCode = (Robotics.MelriRia.EZStepperComm.Proxy.ErrorCondition)_transformFrom.ErrorCode;
             transformTo.Ready = _transformFrom.Ready;
             transformTo.Text = _transformFrom.Text;
             return transformTo;

@@ -42,7 +42,7 @@ namespace Robotics.MelriRia.EZStepperDialog
             ActivateDsspOperationHandlers();
             // Drop is a one-time receive, so a second drop request is not handled by this arbiter.
             // Load and close notifications stay active for the service's lifetime.
-            Activate(Arbiter.Receive(false, _mainPort, DropHandler), Arbiter.Receive(true, _eventsPort, OnLoadHandler), Arbiter.Receive(true, _eventsPort, OnClosedHandler));                 
+            Activate(Arbiter.Receive<DsspDefaultDrop>(false, _mainPort, DropHandler), Arbiter.Receive<OnLoad>(true, _eventsPort, OnLoadHandler), Arbiter.Receive<OnClosed>(true, _eventsPort, OnClosedHandler));                 
             
             DirectoryInsert();
 

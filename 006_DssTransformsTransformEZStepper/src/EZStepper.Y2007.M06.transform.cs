@@ -90,7 +90,7 @@ namespace Dss.Transforms.TransformEZStepper
             // ErrorCode, Ready and Text are the only fields carried. The two response transforms
             // further down depend on this list, because they convert their RawResponse through
             // this method.
-            target.ErrorCode = source.ErrorCode;
+            target.ErrorCode = (global::Robotics.MelriRia.EZStepperComm.ErrorCondition)source.ErrorCode;
             target.Ready = source.Ready;
             target.Text = source.Text;
             return target;
@@ -100,7 +100,7 @@ namespace Dss.Transforms.TransformEZStepper
         {
             global::Robotics.MelriRia.EZStepperComm.Proxy.RawResponse target = new global::Robotics.MelriRia.EZStepperComm.Proxy.RawResponse();
             global::Robotics.MelriRia.EZStepperComm.RawResponse source = transformFrom as global::Robotics.MelriRia.EZStepperComm.RawResponse;
-            target.ErrorCode = source.ErrorCode;
+            target.ErrorCode = (global::Robotics.MelriRia.EZStepperComm.Proxy.ErrorCondition)source.ErrorCode;
             target.Ready = source.Ready;
             target.Text = source.Text;
             return target;
@@ -130,12 +130,12 @@ namespace Dss.Transforms.TransformEZStepper
             // and its proxy.
             target.CommPort = source.CommPort;
             target.DeviceAddress = source.DeviceAddress;
-            target.BaudRate = source.BaudRate;
+            target.BaudRate = (global::Robotics.MelriRia.EZStepper.BaudRates)source.BaudRate;
             target.CurrentPosition = source.CurrentPosition;
             target.CommandedPosition = source.CommandedPosition;
             target.LastReturnedMessage = source.LastReturnedMessage;
             target.Ready = source.Ready;
-            target.ErrorCode = source.ErrorCode;
+            target.ErrorCode = (global::Robotics.MelriRia.EZStepperComm.ErrorCondition)source.ErrorCode;
             target.Simulate = source.Simulate;
             return target;
         }
@@ -148,12 +148,12 @@ namespace Dss.Transforms.TransformEZStepper
             // round-trips intact.
             target.CommPort = source.CommPort;
             target.DeviceAddress = source.DeviceAddress;
-            target.BaudRate = source.BaudRate;
+            target.BaudRate = (global::Robotics.MelriRia.EZStepper.Proxy.BaudRates)source.BaudRate;
             target.CurrentPosition = source.CurrentPosition;
             target.CommandedPosition = source.CommandedPosition;
             target.LastReturnedMessage = source.LastReturnedMessage;
             target.Ready = source.Ready;
-            target.ErrorCode = source.ErrorCode;
+            target.ErrorCode = (global::Robotics.MelriRia.EZStepperComm.Proxy.ErrorCondition)source.ErrorCode;
             target.Simulate = source.Simulate;
             return target;
         }
@@ -340,7 +340,7 @@ namespace Dss.Transforms.TransformEZStepper
             global::Robotics.MelriRia.EZStepper.OnErrorRequest target = new global::Robotics.MelriRia.EZStepper.OnErrorRequest();
             global::Robotics.MelriRia.EZStepper.Proxy.OnErrorRequest source = transformFrom as global::Robotics.MelriRia.EZStepper.Proxy.OnErrorRequest;
             // Only the error code crosses. An OnErrorRequest has no other payload in this mapping.
-            target.ErrorCode = source.ErrorCode;
+            target.ErrorCode = (global::Robotics.MelriRia.EZStepperComm.ErrorCondition)source.ErrorCode;
             return target;
         }
 
@@ -348,7 +348,7 @@ namespace Dss.Transforms.TransformEZStepper
         {
             global::Robotics.MelriRia.EZStepper.Proxy.OnErrorRequest target = new global::Robotics.MelriRia.EZStepper.Proxy.OnErrorRequest();
             global::Robotics.MelriRia.EZStepper.OnErrorRequest source = transformFrom as global::Robotics.MelriRia.EZStepper.OnErrorRequest;
-            target.ErrorCode = source.ErrorCode;
+            target.ErrorCode = (global::Robotics.MelriRia.EZStepperComm.Proxy.ErrorCondition)source.ErrorCode;
             return target;
         }
 
