@@ -105,20 +105,20 @@ namespace Robotics.MelriRia.EZStepperDialog
             _commandTextBox.Name = "commandTextBox";
             _commandTextBox.SetBounds(12, 12, 200, 23);
             Controls.Add(_commandTextBox);
-            AddButton("sendCommandButton", "Send command", 224, 12, delegate(object sender, EventArgs e)
+            AddButton("sendCommandButton", "Send command", 224, 12, 160, delegate(object sender, EventArgs e)
             {
                 SendCommandClicked sendCommandClicked = new SendCommandClicked(new SendCommandClickedRequest(_commandTextBox.Text));
                 Send(sendCommandClicked.ResponsePort);
                 _mainPort.Post(sendCommandClicked);
             });
 
-            AddButton("getCommandedPositionButton", "Get commanded position", 12, 44, delegate(object sender, EventArgs e)
+            AddButton("getCommandedPositionButton", "Get commanded position", 12, 44, 200, delegate(object sender, EventArgs e)
             {
                 GetCommandedPositionClicked getCommandedPositionClicked = new GetCommandedPositionClicked(new GetCommandedPositionClickedRequest());
                 Send(getCommandedPositionClicked.ResponsePort);
                 _mainPort.Post(getCommandedPositionClicked);
             });
-            AddButton("getEncoderCountButton", "Get encoder count", 224, 44, delegate(object sender, EventArgs e)
+            AddButton("getEncoderCountButton", "Get encoder count", 224, 44, 160, delegate(object sender, EventArgs e)
             {
                 GetEncoderCountClicked getEncoderCountClicked = new GetEncoderCountClicked(new GetEncoderCountClickedRequest());
                 Send(getEncoderCountClicked.ResponsePort);
@@ -126,7 +126,7 @@ namespace Robotics.MelriRia.EZStepperDialog
             });
 
             _velocityUpDown = AddUpDown("velocityUpDown", 0, 76);
-            AddButton("setVelocityButton", "Set velocity", 224, 76, delegate(object sender, EventArgs e)
+            AddButton("setVelocityButton", "Set velocity", 224, 76, 160, delegate(object sender, EventArgs e)
             {
                 SetVelocityClicked setVelocityClicked = new SetVelocityClicked(new SetVelocityClickedRequest((int)_velocityUpDown.Value));
                 Send(setVelocityClicked.ResponsePort);
@@ -134,7 +134,7 @@ namespace Robotics.MelriRia.EZStepperDialog
             });
 
             _accelerationUpDown = AddUpDown("accelerationUpDown", 0, 108);
-            AddButton("setAccelerationButton", "Set acceleration", 224, 108, delegate(object sender, EventArgs e)
+            AddButton("setAccelerationButton", "Set acceleration", 224, 108, 160, delegate(object sender, EventArgs e)
             {
                 SetAccelerationClicked setAccelerationClicked = new SetAccelerationClicked(new SetAccelerationClickedRequest((int)_accelerationUpDown.Value));
                 Send(setAccelerationClicked.ResponsePort);
@@ -142,7 +142,7 @@ namespace Robotics.MelriRia.EZStepperDialog
             });
 
             _homeUpDown = AddUpDown("homeUpDown", 0, 140);
-            AddButton("homeButton", "Home", 224, 140, delegate(object sender, EventArgs e)
+            AddButton("homeButton", "Home", 224, 140, 160, delegate(object sender, EventArgs e)
             {
                 HomeClicked homeClicked = new HomeClicked(new HomeClickedRequest((int)_homeUpDown.Value));
                 Send(homeClicked.ResponsePort);
@@ -150,7 +150,7 @@ namespace Robotics.MelriRia.EZStepperDialog
             });
 
             _moveAbsoluteUpDown = AddUpDown("moveAbsoluteUpDown", -10000000, 172);
-            AddButton("moveAbsoluteButton", "Move absolute", 224, 172, delegate(object sender, EventArgs e)
+            AddButton("moveAbsoluteButton", "Move absolute", 224, 172, 160, delegate(object sender, EventArgs e)
             {
                 MoveAbsoluteClicked moveAbsoluteClicked = new MoveAbsoluteClicked(new MoveAbsoluteClickedRequest((int)_moveAbsoluteUpDown.Value));
                 Send(moveAbsoluteClicked.ResponsePort);
@@ -206,15 +206,14 @@ namespace Robotics.MelriRia.EZStepperDialog
             ShowReply("Encoder count: " + getEncoderCountResponse.Position + "\r\n" + Describe(getEncoderCountResponse.RawResponse));
         }
 
-        private Button AddButton(string name, string text, int left, int top, EventHandler click)
+        private void AddButton(string name, string text, int left, int top, int width, EventHandler click)
         {
             Button button = new Button();
             button.Name = name;
             button.Text = text;
-            button.SetBounds(left, top, left == 12 ? 200 : 160, 25);
+            button.SetBounds(left, top, width, 25);
             button.Click += click;
             Controls.Add(button);
-            return button;
         }
 
         private NumericUpDown AddUpDown(string name, int minimum, int top)

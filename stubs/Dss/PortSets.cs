@@ -11,35 +11,12 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1> portSet)
-        {
-            return portSet.P1;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1> portSet) { return portSet.P1; }
     }
 
     public class PortSet<T0, T1, T2> : PortSet
@@ -49,50 +26,15 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2> portSet)
-        {
-            return portSet.P2;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2> portSet) { return portSet.P2; }
     }
 
     public class PortSet<T0, T1, T2, T3> : PortSet
@@ -102,65 +44,18 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3> portSet)
-        {
-            return portSet.P3;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3> portSet) { return portSet.P3; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4> : PortSet
@@ -170,80 +65,21 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4> portSet)
-        {
-            return portSet.P4;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P4; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5> : PortSet
@@ -253,95 +89,24 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5> portSet)
-        {
-            return portSet.P5;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5> portSet) { return portSet.P5; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6> : PortSet
@@ -351,110 +116,27 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet)
-        {
-            return portSet.P6;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P6; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7> : PortSet
@@ -464,125 +146,30 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet)
-        {
-            return portSet.P7;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P7; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> : PortSet
@@ -592,140 +179,33 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P7;
-        }
-
-        public Port<T8> P8
-        {
-            get { return (Port<T8>)Ports[8]; }
-        }
-
-        public void Post(T8 item)
-        {
-            P8.Post(item);
-        }
-
-        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet)
-        {
-            return portSet.P8;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P7; }
+        public Port<T8> P8 { get { return (Port<T8>)Ports[8]; } }
+        public void Post(T8 item) { P8.Post(item); }
+        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> portSet) { return portSet.P8; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> : PortSet
@@ -735,155 +215,36 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P7;
-        }
-
-        public Port<T8> P8
-        {
-            get { return (Port<T8>)Ports[8]; }
-        }
-
-        public void Post(T8 item)
-        {
-            P8.Post(item);
-        }
-
-        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P8;
-        }
-
-        public Port<T9> P9
-        {
-            get { return (Port<T9>)Ports[9]; }
-        }
-
-        public void Post(T9 item)
-        {
-            P9.Post(item);
-        }
-
-        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet)
-        {
-            return portSet.P9;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P7; }
+        public Port<T8> P8 { get { return (Port<T8>)Ports[8]; } }
+        public void Post(T8 item) { P8.Post(item); }
+        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P8; }
+        public Port<T9> P9 { get { return (Port<T9>)Ports[9]; } }
+        public void Post(T9 item) { P9.Post(item); }
+        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9> portSet) { return portSet.P9; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> : PortSet
@@ -893,170 +254,39 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P7;
-        }
-
-        public Port<T8> P8
-        {
-            get { return (Port<T8>)Ports[8]; }
-        }
-
-        public void Post(T8 item)
-        {
-            P8.Post(item);
-        }
-
-        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P8;
-        }
-
-        public Port<T9> P9
-        {
-            get { return (Port<T9>)Ports[9]; }
-        }
-
-        public void Post(T9 item)
-        {
-            P9.Post(item);
-        }
-
-        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P9;
-        }
-
-        public Port<T10> P10
-        {
-            get { return (Port<T10>)Ports[10]; }
-        }
-
-        public void Post(T10 item)
-        {
-            P10.Post(item);
-        }
-
-        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet)
-        {
-            return portSet.P10;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P7; }
+        public Port<T8> P8 { get { return (Port<T8>)Ports[8]; } }
+        public void Post(T8 item) { P8.Post(item); }
+        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P8; }
+        public Port<T9> P9 { get { return (Port<T9>)Ports[9]; } }
+        public void Post(T9 item) { P9.Post(item); }
+        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P9; }
+        public Port<T10> P10 { get { return (Port<T10>)Ports[10]; } }
+        public void Post(T10 item) { P10.Post(item); }
+        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> portSet) { return portSet.P10; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> : PortSet
@@ -1066,185 +296,42 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P7;
-        }
-
-        public Port<T8> P8
-        {
-            get { return (Port<T8>)Ports[8]; }
-        }
-
-        public void Post(T8 item)
-        {
-            P8.Post(item);
-        }
-
-        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P8;
-        }
-
-        public Port<T9> P9
-        {
-            get { return (Port<T9>)Ports[9]; }
-        }
-
-        public void Post(T9 item)
-        {
-            P9.Post(item);
-        }
-
-        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P9;
-        }
-
-        public Port<T10> P10
-        {
-            get { return (Port<T10>)Ports[10]; }
-        }
-
-        public void Post(T10 item)
-        {
-            P10.Post(item);
-        }
-
-        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P10;
-        }
-
-        public Port<T11> P11
-        {
-            get { return (Port<T11>)Ports[11]; }
-        }
-
-        public void Post(T11 item)
-        {
-            P11.Post(item);
-        }
-
-        public static implicit operator Port<T11>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet)
-        {
-            return portSet.P11;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P7; }
+        public Port<T8> P8 { get { return (Port<T8>)Ports[8]; } }
+        public void Post(T8 item) { P8.Post(item); }
+        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P8; }
+        public Port<T9> P9 { get { return (Port<T9>)Ports[9]; } }
+        public void Post(T9 item) { P9.Post(item); }
+        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P9; }
+        public Port<T10> P10 { get { return (Port<T10>)Ports[10]; } }
+        public void Post(T10 item) { P10.Post(item); }
+        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P10; }
+        public Port<T11> P11 { get { return (Port<T11>)Ports[11]; } }
+        public void Post(T11 item) { P11.Post(item); }
+        public static implicit operator Port<T11>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11> portSet) { return portSet.P11; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> : PortSet
@@ -1254,200 +341,45 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P7;
-        }
-
-        public Port<T8> P8
-        {
-            get { return (Port<T8>)Ports[8]; }
-        }
-
-        public void Post(T8 item)
-        {
-            P8.Post(item);
-        }
-
-        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P8;
-        }
-
-        public Port<T9> P9
-        {
-            get { return (Port<T9>)Ports[9]; }
-        }
-
-        public void Post(T9 item)
-        {
-            P9.Post(item);
-        }
-
-        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P9;
-        }
-
-        public Port<T10> P10
-        {
-            get { return (Port<T10>)Ports[10]; }
-        }
-
-        public void Post(T10 item)
-        {
-            P10.Post(item);
-        }
-
-        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P10;
-        }
-
-        public Port<T11> P11
-        {
-            get { return (Port<T11>)Ports[11]; }
-        }
-
-        public void Post(T11 item)
-        {
-            P11.Post(item);
-        }
-
-        public static implicit operator Port<T11>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P11;
-        }
-
-        public Port<T12> P12
-        {
-            get { return (Port<T12>)Ports[12]; }
-        }
-
-        public void Post(T12 item)
-        {
-            P12.Post(item);
-        }
-
-        public static implicit operator Port<T12>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet)
-        {
-            return portSet.P12;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P7; }
+        public Port<T8> P8 { get { return (Port<T8>)Ports[8]; } }
+        public void Post(T8 item) { P8.Post(item); }
+        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P8; }
+        public Port<T9> P9 { get { return (Port<T9>)Ports[9]; } }
+        public void Post(T9 item) { P9.Post(item); }
+        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P9; }
+        public Port<T10> P10 { get { return (Port<T10>)Ports[10]; } }
+        public void Post(T10 item) { P10.Post(item); }
+        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P10; }
+        public Port<T11> P11 { get { return (Port<T11>)Ports[11]; } }
+        public void Post(T11 item) { P11.Post(item); }
+        public static implicit operator Port<T11>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P11; }
+        public Port<T12> P12 { get { return (Port<T12>)Ports[12]; } }
+        public void Post(T12 item) { P12.Post(item); }
+        public static implicit operator Port<T12>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12> portSet) { return portSet.P12; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> : PortSet
@@ -1457,214 +389,47 @@ namespace Microsoft.Ccr.Core
         {
         }
 
-        public Port<T0> P0
-        {
-            get { return (Port<T0>)Ports[0]; }
-        }
-
-        public void Post(T0 item)
-        {
-            P0.Post(item);
-        }
-
-        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P0;
-        }
-
-        public Port<T1> P1
-        {
-            get { return (Port<T1>)Ports[1]; }
-        }
-
-        public void Post(T1 item)
-        {
-            P1.Post(item);
-        }
-
-        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P1;
-        }
-
-        public Port<T2> P2
-        {
-            get { return (Port<T2>)Ports[2]; }
-        }
-
-        public void Post(T2 item)
-        {
-            P2.Post(item);
-        }
-
-        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P2;
-        }
-
-        public Port<T3> P3
-        {
-            get { return (Port<T3>)Ports[3]; }
-        }
-
-        public void Post(T3 item)
-        {
-            P3.Post(item);
-        }
-
-        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P3;
-        }
-
-        public Port<T4> P4
-        {
-            get { return (Port<T4>)Ports[4]; }
-        }
-
-        public void Post(T4 item)
-        {
-            P4.Post(item);
-        }
-
-        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P4;
-        }
-
-        public Port<T5> P5
-        {
-            get { return (Port<T5>)Ports[5]; }
-        }
-
-        public void Post(T5 item)
-        {
-            P5.Post(item);
-        }
-
-        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P5;
-        }
-
-        public Port<T6> P6
-        {
-            get { return (Port<T6>)Ports[6]; }
-        }
-
-        public void Post(T6 item)
-        {
-            P6.Post(item);
-        }
-
-        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P6;
-        }
-
-        public Port<T7> P7
-        {
-            get { return (Port<T7>)Ports[7]; }
-        }
-
-        public void Post(T7 item)
-        {
-            P7.Post(item);
-        }
-
-        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P7;
-        }
-
-        public Port<T8> P8
-        {
-            get { return (Port<T8>)Ports[8]; }
-        }
-
-        public void Post(T8 item)
-        {
-            P8.Post(item);
-        }
-
-        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P8;
-        }
-
-        public Port<T9> P9
-        {
-            get { return (Port<T9>)Ports[9]; }
-        }
-
-        public void Post(T9 item)
-        {
-            P9.Post(item);
-        }
-
-        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P9;
-        }
-
-        public Port<T10> P10
-        {
-            get { return (Port<T10>)Ports[10]; }
-        }
-
-        public void Post(T10 item)
-        {
-            P10.Post(item);
-        }
-
-        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P10;
-        }
-
-        public Port<T11> P11
-        {
-            get { return (Port<T11>)Ports[11]; }
-        }
-
-        public void Post(T11 item)
-        {
-            P11.Post(item);
-        }
-
-        public static implicit operator Port<T11>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P11;
-        }
-
-        public Port<T12> P12
-        {
-            get { return (Port<T12>)Ports[12]; }
-        }
-
-        public void Post(T12 item)
-        {
-            P12.Post(item);
-        }
-
-        public static implicit operator Port<T12>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P12;
-        }
-
-        public Port<T13> P13
-        {
-            get { return (Port<T13>)Ports[13]; }
-        }
-
-        public void Post(T13 item)
-        {
-            P13.Post(item);
-        }
-
-        public static implicit operator Port<T13>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet)
-        {
-            return portSet.P13;
-        }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P7; }
+        public Port<T8> P8 { get { return (Port<T8>)Ports[8]; } }
+        public void Post(T8 item) { P8.Post(item); }
+        public static implicit operator Port<T8>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P8; }
+        public Port<T9> P9 { get { return (Port<T9>)Ports[9]; } }
+        public void Post(T9 item) { P9.Post(item); }
+        public static implicit operator Port<T9>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P9; }
+        public Port<T10> P10 { get { return (Port<T10>)Ports[10]; } }
+        public void Post(T10 item) { P10.Post(item); }
+        public static implicit operator Port<T10>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P10; }
+        public Port<T11> P11 { get { return (Port<T11>)Ports[11]; } }
+        public void Post(T11 item) { P11.Post(item); }
+        public static implicit operator Port<T11>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P11; }
+        public Port<T12> P12 { get { return (Port<T12>)Ports[12]; } }
+        public void Post(T12 item) { P12.Post(item); }
+        public static implicit operator Port<T12>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P12; }
+        public Port<T13> P13 { get { return (Port<T13>)Ports[13]; } }
+        public void Post(T13 item) { P13.Post(item); }
+        public static implicit operator Port<T13>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> portSet) { return portSet.P13; }
     }
 }
