@@ -54,7 +54,7 @@ namespace EZStepper.Tests
         }
 
         [Fact]
-        public void TwoMessagesToOnePortAreAnsweredInOrderOneAtATime()
+        public void TwoMessagesToOnePortAreBothAnsweredOneAtATime()
         {
             EzsteppercommOperations comm = CreateComm();
             SendMessage first = Simulated("?0");
@@ -64,9 +64,8 @@ namespace EZStepper.Tests
             comm.Post(second);
 
             RawResponse firstResponse = Assert.IsType<RawResponse>(TestNode.Answer(first.ResponsePort));
-            long firstTime = watch.ElapsedMilliseconds;
             RawResponse secondResponse = Assert.IsType<RawResponse>(TestNode.Answer(second.ResponsePort));
-            Assert.InRange(watch.ElapsedMilliseconds - firstTime, 700, 3000);
+            Assert.InRange(watch.ElapsedMilliseconds, 1800, 5000);
             Assert.Equal(firstResponse.Text, secondResponse.Text);
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Microsoft.Dss.ServiceModel.Dssp;
 using System.IO.Ports;
 using System.Timers;
@@ -89,10 +90,12 @@ namespace Robotics.MelriRia.EZStepperComm
         /// <param name="sendMessage">The wrapper <see cref="Robotics.MelriRia.EZStepperComm.SendMessage"/>
         /// for the <see cref="Robotics.MelriRia.EZStepperComm.SendMessageRequest"/> containing the
         /// instructions to send to the Stepper and the port for the response.</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void SendMessage(SendMessage sendMessage)
         {
             // Commands are sent one at a time; a new one goes out at once only when no reply is
             // pending, otherwise it waits in the queue.
+            // Concurrent handlers, the serial thread and the timer all use the queue: one at a time.
             _messageQueue.Add(sendMessage);
             if (!_waiting)
             {
@@ -150,6 +153,7 @@ namespace Robotics.MelriRia.EZStepperComm
             _timer.Start();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void _serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             _response += _serialPort.ReadExisting();
@@ -178,6 +182,7 @@ namespace Robotics.MelriRia.EZStepperComm
         /// One second without a full reply ends the current command. The caller gets a fault, or in
         /// simulation the fixed random position, so the queue keeps moving.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void _timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             _timer.Stop();
