@@ -299,6 +299,23 @@ namespace EZStepper.Tests
             }
         }
 
+        [Fact]
+        public void PositionReplyWithoutANumberAnswersAFaultAndSetsTheError()
+        {
+            using (Line line = new Line(67))
+            {
+                line.OpenBoardEnd();
+                EzstepperOperations stepper = CreateStepper(line);
+                GetCommandedPosition position = new GetCommandedPosition();
+                stepper.Post(position);
+                Assert.Equal("/1?0", line.ReadMessage());
+                line.Reply(0x62, "");
+
+                Assert.IsType<Fault>(TestNode.Answer(position.ResponsePort));
+                Assert.Equal(ErrorCondition.badCommand, Reply(stepper.Get()).ErrorCode);
+            }
+        }
+
         [Theory]
         [InlineData(1, "1")]
         [InlineData(9, "9")]

@@ -65,8 +65,7 @@ namespace Microsoft.Dss.Core.Attributes
     public enum ServiceHandlerBehavior
     {
         Concurrent,
-        Exclusive,
-        Teardown
+        Exclusive
     }
 
     /// <summary>
