@@ -63,7 +63,10 @@ namespace EZStepper.Tests
                 }
             }
 
-            /// <summary>Starts the board stand-in on the far end; its stdout lines go to BoardOutput.</summary>
+            /// <summary>
+            /// Starts the board stand-in on the far end and waits until it has opened it; its later
+            /// stdout lines go to BoardOutput.
+            /// </summary>
             public void StartBoard(int address)
             {
                 string host = Environment.GetEnvironmentVariable("DOTNET_HOST_PATH");
@@ -84,6 +87,8 @@ namespace EZStepper.Tests
                 });
                 reader.IsBackground = true;
                 reader.Start();
+                string ready;
+                Assert.True(BoardOutput.TryTake(out ready, 4 * Timeout), "the board did not start");
             }
 
             /// <summary>Opens the far end for the test; each byte that arrives goes to Received.</summary>

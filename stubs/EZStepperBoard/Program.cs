@@ -47,6 +47,8 @@ namespace EZStepperBoard
 
             using (FileStream port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
             {
+                Console.WriteLine("board " + number + ": ready on " + args[0]);
+                Console.Out.Flush();
                 StringBuilder message = null;
                 int b;
                 while ((b = port.ReadByte()) >= 0)
