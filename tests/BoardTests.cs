@@ -270,11 +270,7 @@ namespace EZStepper.Tests
                 line.StartBoard(1);
                 EzstepperOperations stepper = CreateStepper(line);
                 EzstepperOperations subscriber = new EzstepperOperations();
-                Subscribe subscribe = new Subscribe();
-                subscribe.Body = new SubscribeRequestType();
-                subscribe.NotificationPort = subscriber;
-                stepper.Post(subscribe);
-                Reply(subscribe.ResponsePort);
+                TestNode.SubscribeTo<Subscribe>(stepper, subscriber);
                 SendRawCommand raw = new SendRawCommand();
                 raw.Body.Command = "QR";
                 stepper.Post(raw);

@@ -180,11 +180,7 @@ namespace EZStepper.Tests
         private EzstepperdialogOperations Subscriber()
         {
             EzstepperdialogOperations subscriber = new EzstepperdialogOperations();
-            Subscribe subscribe = new Subscribe();
-            subscribe.Body = new SubscribeRequestType();
-            subscribe.NotificationPort = subscriber;
-            _mainPort.Post(subscribe);
-            Assert.IsType<SubscribeResponseType>(TestNode.Answer(subscribe.ResponsePort));
+            TestNode.SubscribeTo<Subscribe>(_mainPort, subscriber);
             return subscriber;
         }
 

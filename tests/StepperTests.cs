@@ -101,11 +101,7 @@ namespace EZStepper.Tests
         {
             EzstepperOperations stepper = CreateStepper();
             EzstepperOperations subscriber = new EzstepperOperations();
-            Subscribe subscribe = new Subscribe();
-            subscribe.Body = new SubscribeRequestType();
-            subscribe.NotificationPort = subscriber;
-            stepper.Post(subscribe);
-            Assert.IsType<SubscribeResponseType>(TestNode.Answer(subscribe.ResponsePort));
+            TestNode.SubscribeTo<Subscribe>(stepper, subscriber);
 
             stepper.Post(new OnError(new OnErrorRequest(ErrorCondition.overloadError)));
 

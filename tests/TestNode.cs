@@ -3,6 +3,7 @@ using Microsoft.Ccr.Core;
 using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.Services.Constructor;
+using W3C.Soap;
 using Xunit;
 
 // The tests share one node and the program folder's EZStepper.xml, so they run one at a time.
@@ -31,6 +32,19 @@ namespace EZStepper.Tests
             DsspResponsePort<CreateResponse> response = new DsspResponsePort<CreateResponse>();
             DssEnvironment.ConstructorPort.Post(new Create(new ServiceInfoType(contract, null), response));
             return Answer(response);
+        }
+
+        /// <summary>
+        /// Subscribes a port of the test's own to the service, as a consumer would.
+        /// </summary>
+        public static void SubscribeTo<TSubscribe>(IPort mainPort, IPort notificationPort)
+            where TSubscribe : Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>, new()
+        {
+            TSubscribe subscribe = new TSubscribe();
+            subscribe.Body = new SubscribeRequestType();
+            subscribe.NotificationPort = notificationPort;
+            mainPort.PostUnknownType(subscribe);
+            Assert.IsType<SubscribeResponseType>(Answer(subscribe.ResponsePort));
         }
 
         /// <summary>
