@@ -301,6 +301,61 @@ namespace EZStepper.Tests
         }
 
         [Fact]
+        public void ReplyAfterTheTimeoutIsDroppedAndTheNextMessageGetsItsOwn()
+        {
+            using (Line line = new Line(68))
+            {
+                line.OpenBoardEnd();
+                EzsteppercommOperations comm = OpenComm(line);
+                SendMessage late = Send(comm, line, 1, "?0");
+                Assert.Equal("/1?0", line.ReadMessage());
+                Assert.IsType<Fault>(TestNode.Answer(late.ResponsePort));
+                line.Reply(0x60, "11");
+                Thread.Sleep(200);
+
+                SendMessage next = Send(comm, line, 1, "?8");
+                Assert.Equal("/1?8", line.ReadMessage());
+                line.Reply(0x60, "22");
+                Assert.Equal("22", Reply(next.ResponsePort).Text);
+            }
+        }
+
+        [Fact]
+        public void ReplyAsTheSecondRunsOutNeverFaultsTheNextMessage()
+        {
+            using (Line line = new Line(69))
+            {
+                line.OpenBoardEnd();
+                EzsteppercommOperations comm = OpenComm(line);
+                // Replies in the last milliseconds of the second: now and then one is read while the
+                // timer fires.
+                for (int i = 0; i < 25; i++)
+                {
+                    SendMessage first = Send(comm, line, 1, "?0");
+                    SendMessage second = Send(comm, line, 1, "?8");
+                    string message = line.ReadMessage();
+                    Stopwatch watch = Stopwatch.StartNew();
+                    Thread.Sleep(990);
+                    while (watch.Elapsed.TotalMilliseconds < 996 + 0.12 * i)
+                    {
+                    }
+                    line.Reply(0x60, "11");
+                    line.ReadMessage();
+                    Thread.Sleep(100);
+
+                    SendMessage next = message == "/1?0" ? second : first;
+                    Fault fault;
+                    Assert.False(next.ResponsePort.P1.Test(out fault), "the next message faulted as it went out");
+                    if (next.ResponsePort.P0.ItemCount == 0)
+                    {
+                        line.Reply(0x60, "22");
+                        Reply(next.ResponsePort);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void PositionReplyWithoutANumberAnswersAFaultAndSetsTheError()
         {
             using (Line line = new Line(67))

@@ -137,9 +137,12 @@ namespace Robotics.MelriRia.EZStepper
                         {
                             _mainPort.Post(new OnError(new OnErrorRequest(response.ErrorCode)));
                         }
-				        // Parses the reply, so "1200" gives 1200.
-				        int commandedPosition = int.Parse(response.Text);
-                        getCommandedPosition.ResponsePort.Post(new GetCommandedPositionResponse(commandedPosition,response));
+				        // Parses the reply, so "1200" gives 1200; a reply that is not a number answers a Fault.
+				        int commandedPosition;
+				        if (int.TryParse(response.Text, out commandedPosition))
+                            getCommandedPosition.ResponsePort.Post(new GetCommandedPositionResponse(commandedPosition,response));
+				        else
+                            getCommandedPosition.ResponsePort.Post(new Fault());
                     },
                     delegate(Fault fault)
                     {
@@ -165,8 +168,11 @@ namespace Robotics.MelriRia.EZStepper
                         {
                             _mainPort.Post(new OnError(new OnErrorRequest(response.ErrorCode)));
                         }
-				        int encoderCount = int.Parse(response.Text);
-                        getEncoderCount.ResponsePort.Post(new GetEncoderCountResponse(encoderCount, response));
+				        int encoderCount;
+				        if (int.TryParse(response.Text, out encoderCount))
+                            getEncoderCount.ResponsePort.Post(new GetEncoderCountResponse(encoderCount, response));
+				        else
+                            getEncoderCount.ResponsePort.Post(new Fault());
                     },
                     delegate(Fault fault)
                     {

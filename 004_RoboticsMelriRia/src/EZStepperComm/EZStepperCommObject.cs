@@ -150,6 +150,11 @@ namespace Robotics.MelriRia.EZStepperComm
                 _serialPort.Write(s);
             }
 
+            // Each command gets its own timer, so a tick of an earlier timer that runs after its
+            // command was answered is told apart and ends nothing.
+            _timer.Dispose();
+            _timer = new System.Timers.Timer(1000);
+            _timer.Elapsed += new ElapsedEventHandler(_timer_Elapsed);
             _timer.Start();
         }
 
@@ -159,8 +164,8 @@ namespace Robotics.MelriRia.EZStepperComm
             _response += _serialPort.ReadExisting();
             // Serial data can arrive in pieces, so text builds up until the three-character end
             // marker arrives; only then is the reply complete and matched to the head of the
-            // queue.
-            if (_response.EndsWith(_responseSuffix))
+            // queue. A reply that comes when no command waits, after its timeout, is dropped.
+            if (_waiting && _response.EndsWith(_responseSuffix))
             {
                 _timer.Stop();
                 // Replace strips every copy of the prefix and suffix, including any that turn up
@@ -185,6 +190,10 @@ namespace Robotics.MelriRia.EZStepperComm
         [MethodImpl(MethodImplOptions.Synchronized)]
         private void _timer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            if (!_waiting || sender != _timer)
+            {
+                return;
+            }
             _timer.Stop();
             if (_simulate)
             {
