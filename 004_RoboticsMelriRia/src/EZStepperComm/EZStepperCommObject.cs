@@ -81,7 +81,6 @@ namespace Robotics.MelriRia.EZStepperComm
                 _serialPort.Open();
                 _serialPort.DataReceived += new SerialDataReceivedEventHandler(_serialPort_DataReceived);
             }
-            _timer.Elapsed += new ElapsedEventHandler(_timer_Elapsed);
         }
 
         /// <summary>
